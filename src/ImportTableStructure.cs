@@ -356,8 +356,15 @@ namespace ApexDBMS
                 Disband(nt.newTableOut, tvMain);
         }
 
+        /// <summary>
+        /// h takes the place of the node's field in the table's fields, or is added to them when
+        /// the node is new, so Извлечь данные extracts what the tree shows.
+        /// </summary>
         private void DisbandHeader(Header h, TreeNode selectedNode)
         {
+            List<Header> headers = BuildTable(tvMain).headers;
+            int i = headers.IndexOf(selectedNode.Tag as Header);
+            if (i == -1) headers.Add(h); else headers[i] = h;
             selectedNode.Text = h.name;
             selectedNode.Tag = h;
             RefreshDgMain(false);
@@ -406,7 +413,7 @@ namespace ApexDBMS
             if (nh.headerOut != null)
             {
                 // An empty placeholder node is added first, and DisbandHeader then fills in its
-                // text and Tag. The Header is not added to the table's header list here.
+                // text and Tag and adds the Header to the table's header list.
                 tvMain.Nodes[0].Nodes.Add(string.Empty);
                 DisbandHeader(nh.headerOut, tvMain.Nodes[0].Nodes[tvMain.Nodes[0].Nodes.Count - 1]);
             }

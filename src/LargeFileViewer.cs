@@ -102,7 +102,7 @@ namespace ApexDBMS
             else
             {
                 buildExsisted = false;
-                this.buildPath = StaticTools.BuildTempLargeFile(path, ConstantPaths.GetTempPathNear(path));
+                this.buildPath = StaticTools.BuildTempLargeFile(path, ConstantPaths.GetTempPathNear(path), null);
             }
             this.headers = headers;
             this.countHeaders = countHeaders;

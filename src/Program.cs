@@ -7,6 +7,23 @@ using Newtonsoft.Json;
 
 namespace ApexDBMS
 {
+    public static class Program
+    {
+        /// <summary>
+        /// Главное окно; ConfigApp.bank обновляет его заголовок и строку состояния
+        /// </summary>
+        public static Form1 form1;
+
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            form1 = new Form1();
+            Application.Run(form1);
+        }
+    }
+
     internal class ColorScheme
     {
         public static System.Drawing.Color mainPanel = System.Drawing.Color.FromArgb(164, 195, 235);
@@ -43,25 +60,24 @@ namespace ApexDBMS
             ColorSetup();
             configApp = new ConfigApp();
             ConfigApp.UpdateConfig(ref configApp);
-            int count = 0;
             List<BankDeclaration> copyBanks = new List<BankDeclaration>();
             for (int i = 0; i < configApp.banks.Count; i++)
             {
                 copyBanks.Add(configApp.banks[i]);
             }
             // The loop walks a copy of configApp.banks, so the list can change during the loop
-            // without breaking the enumeration. count is the position in that copy.
+            // without breaking the enumeration. A bank is removed by its current position in
+            // configApp.banks, which moves down after each removal.
             foreach (var item in copyBanks)
             {
                 if (!item.CheckComposition())
                 {
                     if (MessageBox.Show("Файлы банка " + item.name + " повреждены.\nУдалить банк из списка?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        SureDeleteBank sdb = new SureDeleteBank(count);
+                        SureDeleteBank sdb = new SureDeleteBank(configApp.banks.IndexOf(item));
                         sdb.ShowDialog();
                     }
                 }
-                count++;
             }
         }
 

@@ -391,6 +391,9 @@ namespace ApexDBMS
                 up.newTable.CreateData();
                 using (StreamWriter w = new StreamWriter(ConstantPaths.GetTableDataPath(up.newTable.path)))
                 {
+                    // Rows end in "\r\n" on every system: Sort and Query.AnalyzeLog cut these
+                    // two bytes off each row.
+                    w.NewLine = "\r\n";
                     // The first line of the source is taken as the header row and skipped.
                     s.ReadLine();
                     List<Header> headers = up.newTable.headers;
@@ -564,7 +567,8 @@ namespace ApexDBMS
                     _tlr++;
                     var res = GetBytesToEnd(ref fileStream);
                     int bytesNow = res.Item1;
-                    // A line of exactly 2 bytes is taken as an empty line, "\r\n". Its row number
+                    // A line of exactly 2 bytes is an empty line, "\r\n" as Query.AnalyzeLine
+                    // ends the report's lines. Its row number
                     // and bytes are still counted, but it gets no offset entry. The first line
                     // written is a lone '\n', so every row entry follows a line break, as the
                     // binary search needs.
@@ -751,9 +755,8 @@ namespace ApexDBMS
                 for (int i = 0; i < r - l; i++)
                 {
                     var suspect = GetBytesToEnd(ref fsrd);
-                    // This assumes every line ends in two bytes, "\r\n" as written by StreamWriter
-                    // on Windows. Taking the length minus 2 drops that line ending before the row
-                    // is split on '|'.
+                    // Every line ends in two bytes, "\r\n" as ExtractData writes it. Taking the
+                    // length minus 2 drops that line ending before the row is split on '|'.
                     string suspectData = suspect.Item2.Substring(0, suspect.Item2.Length - 2);
                     if (StaticTools.CheckNonNull(suspectData))
                     {
@@ -889,12 +892,16 @@ namespace ApexDBMS
             string thisExt = Path.GetExtension(path);
             string thisNameWithoutExt = Path.GetFileNameWithoutExtension(path);
             fsrd = new FileStream(path, FileMode.Open);
+            var timer = new System.Threading.Timer(Timer_Tick);
+            timer.Change(dueTime: 0, period: 500);
             int k = 0;
             // The top call runs with k = 0 and part "result", and that is the file read back
             // below.
             Sort(ref t, headerIndex, ref thisExt, ref thisNameWithoutExt, ref path, 0, t.records, ref k, "result");
             fsrd.Close();
             fsrd.Dispose();
+            timer.Change(dueTime: -1, period: -1);
+            progress = null;
 
             string inPath = t.path + "\\TableData_index_result_0.dat";
             using (StreamReader read = new StreamReader(inPath))

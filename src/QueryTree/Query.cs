@@ -151,6 +151,8 @@ namespace ApexDBMS.QueryTree
         {
             using (StreamWriter sw = new StreamWriter(reportPath))
             {
+                // Lines end in "\r\n" on every system, as BuildTempLargeFile expects.
+                sw.NewLine = "\r\n";
                 switch (type)
                 {
                     case QueryType.SELECT:
@@ -219,7 +221,8 @@ namespace ApexDBMS.QueryTree
                         for(int i = 0; i < temp.Count; i++)
                         {
                             // Each index entry is "key|offset"; the data is read from that byte
-                            // offset and its last two characters are cut before splitting.
+                            // offset and its "\r\n", as ExtractData writes it, is cut before
+                            // splitting.
                             string a = StaticTools.GetBytesToEnd(ref fs, long.Parse(temp[i].Split('|')[1])).Item2;
                             a = a.Substring(0, a.Length - 2);
                             temp2.Add(a);

@@ -1,0 +1,12 @@
+namespace ApexDBMS.BankTree.Types
+{
+    public class Text : HeaderType
+    {
+        public Text()
+        {
+            dName = "Текстовое";
+            sdName = "Т";
+        }
+        public override string Format(string s) => s;
+    }
+}
