@@ -358,7 +358,7 @@ namespace ApexDBMS
 
         /// <summary>
         /// h takes the place of the node's field in the table's fields, or is added to them when
-        /// the node is new, so Извлечь данные extracts what the tree shows.
+        /// the node is new, so Извлечь данные extracts what the tree shows. The node is selected.
         /// </summary>
         private void DisbandHeader(Header h, TreeNode selectedNode)
         {
@@ -367,6 +367,8 @@ namespace ApexDBMS
             if (i == -1) headers.Add(h); else headers[i] = h;
             selectedNode.Text = h.name;
             selectedNode.Tag = h;
+            // A new node is not selected yet, and RefreshDgMain shows the selected node.
+            tvMain.SelectedNode = selectedNode;
             RefreshDgMain(false);
         }
 

@@ -383,9 +383,10 @@ namespace ApexDBMS
             // The timer reports (row count, elapsed time) every 500 ms from a pool thread. It
             // keeps reading the static fields, so only one import or index build can run at a
             // time.
+            // The stopwatch is started before the timer because Timer_Tick reads Elapsed.
+            stopwatch = Stopwatch.StartNew();
             var timer = new System.Threading.Timer(Timer_Tick);
             timer.Change(dueTime: 0, period: 500);
-            stopwatch = Stopwatch.StartNew();
             using (StreamReader s = new StreamReader(up.path))
             {
                 up.newTable.CreateData();
@@ -553,9 +554,10 @@ namespace ApexDBMS
         {
             ResetProgress();
             progress = progress1;
+            // The stopwatch is started before the timer because Timer_Tick reads Elapsed.
+            stopwatch = Stopwatch.StartNew();
             var timer = new System.Threading.Timer(Timer_Tick);
             timer.Change(dueTime: 0, period: 500);
-            stopwatch = Stopwatch.StartNew();
             long bytesPassed = 0;
             long sum = 0;
             FileStream fileStream = new FileStream(path, FileMode.Open);
