@@ -262,10 +262,10 @@ namespace ApexDBMS
                 for (int i = 0; i < stackSize; i++)
                 {
                     // Null ends the data, so near the end of the file the buffer holds fewer than
-                    // stackSize rows.
+                    // stackSize rows. The line end is cut so the last field holds only its value.
                     string s = StaticTools.GetBytesToEnd(ref fs).Item2;
                     if (s != null)
-                        dataStack.Add(s.Split('|'));
+                        dataStack.Add(s.TrimEnd('\r', '\n').Split('|'));
                 }
                 fs.Close();
                 fs.Dispose();

@@ -1,0 +1,41 @@
+using System.IO;
+using System.Linq;
+using ApexDBMS;
+using ApexDBMS.BankTree;
+using Xunit;
+
+namespace ApexDBMS.Tests
+{
+    public class ImportTests
+    {
+        [Fact]
+        public void ImportedTableIsSavedWithRowsAsFormulasSay()
+        {
+            using (Fixture fx = new Fixture())
+            {
+                fx.ImportTable("first", "x", "1");
+                string src = fx.dir + "\\people.csv";
+                File.WriteAllLines(src, new[] { "a,b,c", "1,y,v1", "2,x,v2", "", "3,x" });
+                UploadParams up = BankManagement.OpenImportFile(src);
+                Assert.Equal(',', up.seps.Single());
+                Assert.Equal(4, up.countRows);
+                Assert.Equal(new[] { "a", "b", "c" }, up.newTable.headers.Select(h => h.name));
+                // Formulas as Извлечь данные rewrites them: 'c' and 'a'+"-"+'b'.
+                up.newTable.headers = new[] { up.newTable.headers[2], up.newTable.headers[0] }.ToList();
+                up.newTable.headers[0].formula = "2";
+                up.newTable.headers[1].name = "ab";
+                up.newTable.headers[1].formula = "0+\"-\"+1";
+                new ImportProgress(up).Extract().GetAwaiter().GetResult();
+                BankManagement.importTableFile.Close();
+
+                Bank saved = new Bank { bank = Form1.configApp.dbBank.bank };
+                Bank.Upload(ref saved);
+                Table t = saved.GetTableByName("people");
+                Assert.Equal(new[] { "first", "people" }, saved.tables.Select(tb => tb.name));
+                Assert.Equal(new[] { "c", "ab" }, t.headers.Select(h => h.name));
+                Assert.Equal(4, t.records);
+                Assert.Equal(new[] { "v1|1-y", "v2|2-x", "|-", "|3-x" }, File.ReadAllLines(ConstantPaths.GetTableDataPath(t.path)));
+            }
+        }
+    }
+}
