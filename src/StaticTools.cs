@@ -554,10 +554,9 @@ namespace ApexDBMS
         {
             ResetProgress();
             progress = progress1;
-            // The stopwatch is started before the timer because Timer_Tick reads Elapsed.
-            stopwatch = Stopwatch.StartNew();
             var timer = new System.Threading.Timer(Timer_Tick);
             timer.Change(dueTime: 0, period: 500);
+            stopwatch = Stopwatch.StartNew();
             long bytesPassed = 0;
             long sum = 0;
             FileStream fileStream = new FileStream(path, FileMode.Open);
@@ -570,8 +569,8 @@ namespace ApexDBMS
                     var res = GetBytesToEnd(ref fileStream);
                     int bytesNow = res.Item1;
                     // A line of exactly 2 bytes is an empty line, "\r\n" as Query.AnalyzeLine
-                    // ends the report's lines. Its row number
-                    // and bytes are still counted, but it gets no offset entry. The first line
+                    // ends the report's lines. Its row number and bytes are still counted, but
+                    // it gets no offset entry. The first line
                     // written is a lone '\n', so every row entry follows a line break, as the
                     // binary search needs.
                     if (bytesNow == 2)
@@ -894,6 +893,7 @@ namespace ApexDBMS
             string thisExt = Path.GetExtension(path);
             string thisNameWithoutExt = Path.GetFileNameWithoutExtension(path);
             fsrd = new FileStream(path, FileMode.Open);
+            // Reports (rows read, elapsed time) every 500 ms, as ExtractData does.
             var timer = new System.Threading.Timer(Timer_Tick);
             timer.Change(dueTime: 0, period: 500);
             int k = 0;
