@@ -51,19 +51,13 @@ namespace ApexDBMS.BankTree
             }
             if (expr is Equation eq && eq.cm == Comparisons.Equal)
             {
-                if (eq.left is QueryHeader && eq.right is StaticHeader)
-                    return FindIndexed(eq.left as QueryHeader, eq.right as StaticHeader);
-                if (eq.right is QueryHeader && eq.left is StaticHeader)
-                    return FindIndexed(eq.right as QueryHeader, eq.left as StaticHeader);
+                // One side a field, the other a literal; the query's binding gives the field index.
+                QueryHeader qh = eq.left as QueryHeader ?? eq.right as QueryHeader;
+                StaticHeader sh = eq.left as StaticHeader ?? eq.right as StaticHeader;
+                if (qh != null && sh != null && headers[qh.headerBinding[qh.name]].isIndexed)
+                    return (sh.GetValue(), qh.headerBinding[qh.name]);
             }
             return (null, -1);
-        }
-        private (string, int) FindIndexed(QueryHeader qh, StaticHeader sh)
-        {
-            int i = headers.FindIndex(h => h.name == qh.name);
-            if (i == -1 || !headers[i].isIndexed)
-                return (null, -1);
-            return (sh.GetValue(), i);
         }
         /// <summary>
         /// Shallow copy: the headers list is shared with the original.
