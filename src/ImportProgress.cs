@@ -18,7 +18,7 @@ namespace ApexDBMS
         private async void ImportProgress_Shown(object sender, EventArgs e)
         {
             await Extract();
-            Close();
+            DialogResult = DialogResult.OK;
         }
 
         /// <summary>

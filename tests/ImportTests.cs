@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using ApexDBMS;
 using ApexDBMS.BankTree;
 using Xunit;
@@ -35,6 +37,30 @@ namespace ApexDBMS.Tests
                 Assert.Equal(new[] { "c", "ab" }, t.headers.Select(h => h.name));
                 Assert.Equal(4, t.records);
                 Assert.Equal(new[] { "v1|1-y", "v2|2-x", "|-", "|3-x" }, File.ReadAllLines(ConstantPaths.GetTableDataPath(t.path)));
+            }
+        }
+
+        [Fact]
+        public void ProgressWindowEndsItsDialogByItselfOnceTheTableIsSaved()
+        {
+            using (Fixture fx = new Fixture())
+            {
+                fx.ImportTable("first", "x", "1");
+                File.WriteAllLines(fx.dir + "\\second.txt", new[] { "y", "2" });
+                UploadParams up = BankManagement.OpenImportFile(fx.dir + "\\second.txt");
+                up.newTable.headers[0].formula = "0";
+                ImportProgress ip = new ImportProgress(up);
+                // Shown runs the extraction; the dialog must end with OK, which closes a modal
+                // window even while the form that opened it is still the active one.
+                ip.Show();
+                for (int i = 0; i < 500 && ip.DialogResult != DialogResult.OK; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                BankManagement.importTableFile.Close();
+                Assert.Equal(DialogResult.OK, ip.DialogResult);
+                Assert.Equal(1, Form1.configApp.dbBank.GetTableByName("second").records);
             }
         }
     }
