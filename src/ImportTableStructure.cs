@@ -121,7 +121,10 @@ namespace ApexDBMS
 
         private void bCopyStructure_Click(object sender, EventArgs e)
         {
-            Table copiedTable = BuildTable(tvSource);
+            // The copy has fields of its own, so the changes below and later edits leave the
+            // source table as it is.
+            Table copiedTable = (Table)BuildTable(tvSource).Clone();
+            copiedTable.headers = copiedTable.headers.Select(h => (Header)h.Clone()).ToList();
             copiedTable.Associate(copiedTable.name);
 
             // The delimiter list is copied without '.', so a dot in the table name survives
@@ -251,7 +254,7 @@ namespace ApexDBMS
                 // Only a single-term formula such as 'Name' can be mapped back to one source
                 // column. The quotes are stripped by taking Length - 2 characters from index 1, so
                 // the formula must be at least two characters long.
-                if (StaticTools.CheckNonNull(fmla) && fmla.Split('+').Length == 1)
+                if (StaticTools.CheckNonNull(fmla) && fmla.Length >= 2 && fmla.Split('+').Length == 1)
                 {
                     TreeNode nodeTofind = FindNodeByName(tvSource.Nodes, fmla.Substring(1, fmla.Length - 2));
                     if (tvSource.SelectedNode == nodeTofind)

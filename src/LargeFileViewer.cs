@@ -92,9 +92,10 @@ namespace ApexDBMS
             // differ (-50/50 = -1, 0/50 = 0). That forces the buffer to be read.
             stackSize = 2 * visualStackSize;
             firstDisplayedRowIndex = -visualStackSize;
-            if (dg != null) this.dg = dg;
-            if (sb != null) this.sb = sb;
-            if (dgView != null) this.dgView = dgView;
+            // A grid or scrollbar not passed in is the viewer's own, and the code below uses it.
+            if (dg != null) this.dg = dg; else dg = this.dg;
+            if (sb != null) this.sb = sb; else sb = this.sb;
+            if (dgView != null) this.dgView = dgView; else dgView = this.dgView;
             this.path = path;
             // With no build path, an index is built next to the file, and buildExsisted = false
             // tells the finalizer to remove it.
@@ -135,8 +136,10 @@ namespace ApexDBMS
 
         private void Dg_Scroll(object sender, ScrollEventArgs e)
         {
-            // Grid scroll moves the scrollbar by the same delta, clamped to its range (Value 120,
-            // grid 3→5 gives 122). The view then reloads as if the scrollbar had moved.
+            // Vertical grid scroll moves the scrollbar by the same delta, clamped to its range
+            // (Value 120, grid 3→5 gives 122). The view then reloads as if the scrollbar had moved.
+            // A horizontal scroll only moves the columns.
+            if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll) return;
             sb.Value = Math.Min(Math.Max(sb.Value + e.NewValue - e.OldValue, sb.Minimum), sb.Maximum);
             Sb_Scroll(null, null);
         }
@@ -198,7 +201,9 @@ namespace ApexDBMS
         {
             // Read before reloading, because UpdateDg restores the selection from this value.
             int sri = selectedRowIndex;
-            Load(sb.Value);
+            // The scrollbar's Value changes only after its Scroll event, so the event's NewValue
+            // is the position to show. Dg_Scroll passes no event after setting Value.
+            Load(e == null ? sb.Value : e.NewValue);
             UpdateDg(sri);
         }
 
@@ -256,7 +261,7 @@ namespace ApexDBMS
                 // The second '|' field of the found record is the byte offset to seek to.
                 string search = StaticTools.BinarySearchInt(buildPath, 0, firstRowIndex + countHeaders + 1);
                 string[] a = search.Split('|');
-                FileStream fs = new FileStream(path, FileMode.Open);
+                FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
                 fs.Seek(long.Parse(a[1]), SeekOrigin.Begin);
                 dataStack.Clear();
                 for (int i = 0; i < stackSize; i++)

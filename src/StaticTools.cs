@@ -444,9 +444,12 @@ namespace ApexDBMS
 
         private static void Timer_Tick(object state)
         {
-            if (progress != null)
+            // The fields are read once: another run may set them to null while this tick runs.
+            IProgress<(int, TimeSpan)> p = progress;
+            Stopwatch sw = stopwatch;
+            if (p != null && sw != null)
             {
-                progress.Report((_tlr, stopwatch.Elapsed));
+                p.Report((_tlr, sw.Elapsed));
             }
         }
 
@@ -554,12 +557,13 @@ namespace ApexDBMS
         {
             ResetProgress();
             progress = progress1;
+            // The stopwatch is started before the timer because Timer_Tick reads Elapsed.
+            stopwatch = Stopwatch.StartNew();
             var timer = new System.Threading.Timer(Timer_Tick);
             timer.Change(dueTime: 0, period: 500);
-            stopwatch = Stopwatch.StartNew();
             long bytesPassed = 0;
             long sum = 0;
-            FileStream fileStream = new FileStream(path, FileMode.Open);
+            FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
             using (StreamWriter stream = new StreamWriter(outPath))
             {
                 stream.Write('\n');

@@ -42,8 +42,9 @@ namespace ApexDBMS
                 for (int i = 0; i < v.Count; i++)
                 {
                     // Each condition is field='value', joined with AND, e.g. two filled rows give
-                    // "SELECT * FROM T WHERE a='1' AND b='2'".
-                    s += $"{v[i].Item1}='{v[i].Item2}'";
+                    // "SELECT * FROM T WHERE a='1' AND b='2'". A quote in the value is doubled,
+                    // so it stays inside the literal.
+                    s += $"{v[i].Item1}='{v[i].Item2.Replace("'", "''")}'";
                     if (i < v.Count - 1) s += " AND ";
                 }
             }

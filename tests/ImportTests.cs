@@ -41,6 +41,26 @@ namespace ApexDBMS.Tests
         }
 
         [Fact]
+        public void CopiedStructureLeavesTheSourceTableAsItIs()
+        {
+            using (Fixture fx = new Fixture())
+            {
+                fx.ImportTable("first", "x", "1");
+                File.WriteAllLines(fx.dir + "\\second.txt", new[] { "y;z", "2;3" });
+                UploadParams up = BankManagement.OpenImportFile(fx.dir + "\\second.txt");
+                ImportTableStructure its = new ImportTableStructure(up);
+                its.Show();
+                Fixture.Click(its, "bCopyStructure");
+                Table copy = (Table)((TreeView)Fixture.Field(its, "tvMain")).Nodes[0].Tag;
+                Assert.Equal(new[] { "'y'", "'z'" }, copy.headers.Select(h => h.formula));
+                Assert.Equal("second", copy.associated);
+                Assert.All(up.newTable.headers, h => Assert.Null(h.formula));
+                Assert.Null(up.newTable.associated);
+                its.Close();
+            }
+        }
+
+        [Fact]
         public void ProgressWindowEndsItsDialogByItselfOnceTheTableIsSaved()
         {
             using (Fixture fx = new Fixture())

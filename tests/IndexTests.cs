@@ -29,6 +29,9 @@ namespace ApexDBMS.Tests
                 string[] indexed = File.ReadAllLines(query.AnalyzeQuery(new Progress<(int, int, TimeSpan)>()).Item1);
                 Assert.Equal(new[] { "a|b|c", "3|1|v3", "17|1|v3", "31|1|v3" }, scan);
                 Assert.Equal(scan.OrderBy(r => r), indexed.OrderBy(r => r));
+                // Fewer fields, in another order: the conditions still read the table's columns.
+                Query some = Query.BuildQuery("SELECT (c,a) FROM people WHERE c='v3' AND b='1'").Item2;
+                Assert.Equal(new[] { "c|a", "v3|3", "v3|17", "v3|31" }, File.ReadAllLines(some.AnalyzeQuery(new Progress<(int, int, TimeSpan)>()).Item1).OrderBy(r => r.Length).ThenBy(r => r));
 
                 Query none = Query.BuildQuery("SELECT * FROM people WHERE c='v9'").Item2;
                 Assert.Equal(0, none.AnalyzeQuery(new Progress<(int, int, TimeSpan)>()).Item2);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ApexDBMS;
 using ApexDBMS.BankTree;
@@ -83,5 +84,58 @@ namespace ApexDBMS.Tests
                 Assert.Null(none.viewer);
             }
         }
+
+        [Fact]
+        public void ValueWithQuotesIsFoundAsTyped()
+        {
+            using (Fixture fx = new Fixture())
+            {
+                fx.ImportTable("people", "a;b;c", "1;x'=y;v", "2;x;v");
+                VisualQueryConstructor vqc = new VisualQueryConstructor("people");
+                vqc.Show();
+                DataGridView dg = (DataGridView)Fixture.Field(vqc, "dg");
+                dg.Rows[1].Cells[2].Value = "x'=y";
+                Fixture.Click(vqc, "tsOK");
+                for (int i = 0; i < 300 && vqc.nf.viewer == null; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.Equal(new[] { "1", "x'=y", "v" }, (string[])vqc.nf.viewer.dataStack[0]);
+                Assert.Single(vqc.nf.viewer.dataStack);
+                vqc.nf.Close();
+            }
+        }
+
+        static string FirstShown(LargeFileViewer viewer) => (string)viewer.dg.Rows[0].Cells[0].Value;
+
+        static void Scroll(Control control, ScrollEventArgs e) =>
+            control.GetType().GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+
+        [Fact]
+        public void ScrollingShowsTheRowsTheScrollbarPointsAt()
+        {
+            using (Fixture fx = new Fixture())
+            {
+                fx.ImportTable("people", Rows(120));
+                string report = Build().AnalyzeQuery(new Progress<(int, int, TimeSpan)>()).Item1;
+                // Another reader that lets no one write: the viewer only reads.
+                using (new FileStream(report, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    // Without grids passed in the viewer shows the rows in its own.
+                    LargeFileViewer viewer = new LargeFileViewer(report, new[] { "a", "b", "c" }.ToList(), 120, 1);
+                    Assert.Equal("1", FirstShown(viewer));
+                    // The scrollbar raises Scroll before its Value moves.
+                    Scroll(viewer.sb, new ScrollEventArgs(ScrollEventType.ThumbPosition, 0, 60));
+                    Assert.Equal("61", FirstShown(viewer));
+                    viewer.sb.Value = 60;
+                    // A horizontal grid scroll leaves the rows where they are.
+                    Scroll(viewer.dg, new ScrollEventArgs(ScrollEventType.SmallIncrement, 0, 300, ScrollOrientation.HorizontalScroll));
+                    Assert.Equal(60, viewer.sb.Value);
+                    Assert.Equal("61", FirstShown(viewer));
+                }
+            }
+        }
+
     }
 }

@@ -122,7 +122,8 @@ namespace ApexDBMS.QueryTree
                     return ("Знак сравнения отсутствует", null);
                 List<string> csides = StaticTools.Split(cur, StaticTools.comparisonsChar, new List<(char, char)> { ('\'', '\'') });
                 // A side that is not a quoted literal must be an existing header name.
-                if (csides[0][0] != '\'' && !header_sample.Contains(csides[0]) || csides[1][0] != '\'' && !header_sample.Contains(csides[1]))
+                // An empty side is no header name either.
+                if (!csides[0].StartsWith("'") && !header_sample.Contains(csides[0]) || !csides[1].StartsWith("'") && !header_sample.Contains(csides[1]))
                     return ("Несуществующее поле условия", null);
                 // A side that opens with a quote must also close with one.
                 if ((csides[0][0] == '\'') && csides[0][csides[0].Length - 1] != '\'' || (csides[1][0] == '\'') && csides[1][csides[1].Length - 1] != '\'')
@@ -212,7 +213,6 @@ namespace ApexDBMS.QueryTree
                 {
                     case QueryType.SELECT:
                         Table t_source = Form1.configApp.dbBank.GetTableByName(source);
-                        string[] pass = new string[filter.filter.Count];
                         List<string> temp = StaticTools.BinarySearchString(t_source.GetIndexPath(indexedHeader), 0, val);   
                         string sp = ConstantPaths.GetTableDataPath(t_source.path);
                         if (path != null) sp = path;
@@ -229,12 +229,10 @@ namespace ApexDBMS.QueryTree
                         }
                         for(int i = 0; i < temp2.Count; i++)
                         {
-                            string[] splited_row = temp2[i].Split('|');
-                            for (int j = 0; j < filter.filter.Count; j++)
-                                pass[j] = splited_row[hBinding[filter.filter[j].name]];
-                            // The temporary file holds only data rows and no header line, so
-                            // AnalyzeLine reads it like a table data file.
-                            sw.WriteLine(string.Join("|", pass));
+                            // The temporary file holds whole data rows and no header line, so
+                            // AnalyzeLine reads it like a table data file: it checks the
+                            // conditions and picks the fields by their table columns.
+                            sw.WriteLine(temp2[i]);
                             _gd++;
                         }
                         fs.Close();

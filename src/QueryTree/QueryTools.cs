@@ -61,10 +61,10 @@ namespace ApexDBMS.QueryTree
         public string s;
         public StaticHeader(string s) { this.s = s; }
         /// <summary>
-        /// Drops the first and last character, e.g. "'abc'" gives "abc". The row is ignored, which
-        /// is why the overload below can pass null.
+        /// Drops the first and last character and undoubles quotes, e.g. "'it''s'" gives "it's".
+        /// The row is ignored, which is why the overload below can pass null.
         /// </summary>
-        public override string GetValue(ref string[] row) => s.Substring(1, s.Length - 2);
+        public override string GetValue(ref string[] row) => s.Substring(1, s.Length - 2).Replace("''", "'");
         public string GetValue()
         {
             string[] temp = null;
