@@ -36,7 +36,7 @@ namespace ApexDBMS
             this.tvSource = new System.Windows.Forms.TreeView();
             this.dgSource = new System.Windows.Forms.DataGridView();
             this.column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.сolumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.tvMain = new System.Windows.Forms.TreeView();
@@ -121,7 +121,7 @@ namespace ApexDBMS
             this.dgSource.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgSource.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.column1,
-            this.сolumn2});
+            this.column2});
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -147,12 +147,12 @@ namespace ApexDBMS
             this.column1.ReadOnly = true;
             this.column1.Width = 77;
             // 
-            // сolumn2
+            // column2
             // 
-            this.сolumn2.HeaderText = "Значение";
-            this.сolumn2.Name = "сolumn2";
-            this.сolumn2.ReadOnly = true;
-            this.сolumn2.Width = 58;
+            this.column2.HeaderText = "Значение";
+            this.column2.Name = "column2";
+            this.column2.ReadOnly = true;
+            this.column2.Width = 58;
             // 
             // groupBox2
             // 
@@ -383,7 +383,7 @@ namespace ApexDBMS
         private System.Windows.Forms.TreeView tvSource;
         private System.Windows.Forms.DataGridView dgSource;
         private System.Windows.Forms.DataGridViewTextBoxColumn column1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn сolumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn column2;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.SplitContainer splitContainer2;
         private System.Windows.Forms.TreeView tvMain;
