@@ -194,12 +194,12 @@ namespace ApexDBMS
             {
                 Converters = new JsonConverter[]
                 {
-                    new FooConverter()
+                    new HeaderTypeConverter()
                 }
             });
         }
 
-        public class FooConverter : JsonConverter
+        public class HeaderTypeConverter : JsonConverter
         {
             public override bool CanConvert(Type objectType)
             {
@@ -229,12 +229,12 @@ namespace ApexDBMS
             }
         }
 
-        public class T : IComparable
+        public class IndexEntry : IComparable
         {
             public string s;
             public long index;
 
-            public T(string s, long index)
+            public IndexEntry(string s, long index)
             {
                 this.s = s;
                 this.index = index;
@@ -242,9 +242,9 @@ namespace ApexDBMS
 
             public int CompareTo(object obj)
             {
-                // The ordering is the culture-sensitive order of s. Comparing with a non-T object
-                // throws.
-                return s.CompareTo((obj as T).s);
+                // The ordering is the culture-sensitive order of s. Comparing with an object that is
+                // not an IndexEntry throws.
+                return s.CompareTo((obj as IndexEntry).s);
             }
         }
 
@@ -754,7 +754,7 @@ namespace ApexDBMS
             string newName = $"{t.path}\\TableData_index_{part}_{k}.dat";
             if (r - l <= 1_000_000)//maximumStrings
             {
-                List<T> all = new List<T>();
+                List<IndexEntry> all = new List<IndexEntry>();
                 List<List<string>> dataDivided = new List<List<string>>();
                 int resLength = 0;
                 for (int i = 0; i < r - l; i++)
@@ -775,7 +775,7 @@ namespace ApexDBMS
                             // bytesPassed is still the start of this row here; it only moves
                             // forward after the row is handled. A row starting at byte 0 and 40
                             // bytes long gets offset 0, and the next row gets offset 40.
-                            all.Add(new T(dataDivided[resLength][headerIndex], bytesPassed));
+                            all.Add(new IndexEntry(dataDivided[resLength][headerIndex], bytesPassed));
                             resLength++;
                         }
                     }
@@ -806,7 +806,7 @@ namespace ApexDBMS
                 rightPath = $"{t.path}\\TableData_index_right_{k}.dat",
                 midPath = $"{t.path}\\TableData_index_mid_{k}.dat";
             StreamReader leftW = null, rightW = null;
-            T leftT = null, rightT = null;
+            IndexEntry leftEntry = null, rightEntry = null;
             string leftS = "", rightS = "";
             if (File.Exists(leftPath))
             {
@@ -815,7 +815,7 @@ namespace ApexDBMS
                 {
                     leftS = leftW.ReadLine();
                     string[] tmp = leftS.Split('|');
-                    leftT = new T(tmp[0], long.Parse(tmp[1]));
+                    leftEntry = new IndexEntry(tmp[0], long.Parse(tmp[1]));
                 }
             }
             if (File.Exists(rightPath))
@@ -825,41 +825,41 @@ namespace ApexDBMS
                 {
                     rightS = rightW.ReadLine();
                     string[] tmp = rightS.Split('|');
-                    rightT = new T(tmp[0], long.Parse(tmp[1]));
+                    rightEntry = new IndexEntry(tmp[0], long.Parse(tmp[1]));
                 }
             }
             using (StreamWriter mid1 = new StreamWriter(midPath))
             {
-                while (leftT != null || rightT != null)
+                while (leftEntry != null || rightEntry != null)
                 {
                     // When both keys are equal, the right line is taken first, so the order among
                     // equal keys is not kept. A half that was filtered down to nothing has no file
                     // or no first line, and the merge then copies only the other half.
-                    if (rightT == null || (leftT != null && leftT.CompareTo(rightT) < 0))
+                    if (rightEntry == null || (leftEntry != null && leftEntry.CompareTo(rightEntry) < 0))
                     {
                         mid1.WriteLine(leftS);
-                        leftT = null;
+                        leftEntry = null;
                         if (!leftW.EndOfStream)
                         {
                             leftS = leftW.ReadLine();
                             if (StaticTools.CheckNonNull(leftS))
                             {
                                 string[] tmp = leftS.Split('|');
-                                leftT = new T(tmp[0], long.Parse(tmp[1]));
+                                leftEntry = new IndexEntry(tmp[0], long.Parse(tmp[1]));
                             }
                         }
                     }
                     else
                     {
                         mid1.WriteLine(rightS);
-                        rightT = null;
+                        rightEntry = null;
                         if (!rightW.EndOfStream)
                         {
                             rightS = rightW.ReadLine();
                             if (StaticTools.CheckNonNull(rightS))
                             {
                                 string[] tmp = rightS.Split('|');
-                                rightT = new T(tmp[0], long.Parse(tmp[1]));
+                                rightEntry = new IndexEntry(tmp[0], long.Parse(tmp[1]));
                             }
                         }
                     }
