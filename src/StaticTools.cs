@@ -353,7 +353,7 @@ namespace ApexDBMS
             return res;
         }
 
-        static int _tlr = 0;
+        static int linesRead = 0;
         /// <summary>
         /// у Stopwatch есть Extension, в котором нельзя задать частоту вызова
         /// </summary>
@@ -367,7 +367,7 @@ namespace ApexDBMS
         /// </summary>
         static void ResetProgress()
         {
-            _tlr = 0;
+            linesRead = 0;
             stopwatch = null;
             progress = null;
         }
@@ -432,7 +432,7 @@ namespace ApexDBMS
                         // Output fields are joined with '|'. A field that itself contains '|' will
                         // shift every later column when the row is read back.
                         w.WriteLine(String.Join("|", res));
-                        _tlr++;
+                        linesRead++;
                     }
                 }
             }
@@ -449,7 +449,7 @@ namespace ApexDBMS
             Stopwatch sw = stopwatch;
             if (p != null && sw != null)
             {
-                p.Report((_tlr, sw.Elapsed));
+                p.Report((linesRead, sw.Elapsed));
             }
         }
 
@@ -562,14 +562,13 @@ namespace ApexDBMS
             var timer = new System.Threading.Timer(Timer_Tick);
             timer.Change(dueTime: 0, period: 500);
             long bytesPassed = 0;
-            long sum = 0;
             FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
             using (StreamWriter stream = new StreamWriter(outPath))
             {
                 stream.Write('\n');
                 while (fileStream.Position != fileStream.Length)
                 {
-                    _tlr++;
+                    linesRead++;
                     var res = GetBytesToEnd(ref fileStream);
                     int bytesNow = res.Item1;
                     // A line of exactly 2 bytes is an empty line, "\r\n" as Query.AnalyzeLine
@@ -584,10 +583,9 @@ namespace ApexDBMS
                     }
                     // Each line is "rowNumber|byteOffset of the row start". For example, two rows
                     // of 30 and 25 bytes give "1|0" and "2|30".
-                    string s = $"{_tlr}|{bytesPassed}";
+                    string s = $"{linesRead}|{bytesPassed}";
                     stream.WriteLine(s);
                     bytesPassed += bytesNow;
-                    sum += s.Length;
                 }
             }
             fileStream.Close(); fileStream.Dispose();
@@ -784,7 +782,7 @@ namespace ApexDBMS
                 all.Sort();
                 // The row counter moves by the full range size, skipped rows included, so the
                 // progress count follows rows read rather than rows indexed.
-                _tlr += r - l;
+                linesRead += r - l;
                 using (StreamWriter write = new StreamWriter(newName))
                 {
                     for (int i = 0; i < all.Count; i++)

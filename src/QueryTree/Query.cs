@@ -15,7 +15,7 @@ namespace ApexDBMS.QueryTree
         public string source;
         public Expr expr;
 
-        private int _tlr, _gd;
+        private int linesRead, rowsFound;
         private Stopwatch stopwatch;
         private IProgress<(int, int, TimeSpan)> progress;
 
@@ -140,7 +140,7 @@ namespace ApexDBMS.QueryTree
         }
         private void ResetProgress()
         {
-            _tlr = _gd = 0;
+            linesRead = rowsFound = 0;
             this.stopwatch = null;
             this.progress = null;
         }
@@ -168,9 +168,10 @@ namespace ApexDBMS.QueryTree
                         {
                             while (!sr.EndOfStream)
                             {
-                                // _tlr counts every line read, including blank ones; _gd counts
-                                // written rows. Timer_Tick reads both from a timer thread.
-                                _tlr++;
+                                // linesRead counts every line read, including blank ones;
+                                // rowsFound counts written rows. Timer_Tick reads both from a
+                                // timer thread.
+                                linesRead++;
                                 string row = sr.ReadLine();
                                 if (StaticTools.CheckNonNull(row))
                                 {
@@ -186,7 +187,7 @@ namespace ApexDBMS.QueryTree
                                         for (int i = 0; i < filter.filter.Count; i++)
                                             pass[i] = splited_row[hBinding[filter.filter[i].name]];
                                         sw.WriteLine(string.Join("|", pass));
-                                        _gd++;
+                                        rowsFound++;
                                     }
                                 }
                             }
@@ -233,7 +234,7 @@ namespace ApexDBMS.QueryTree
                             // AnalyzeLine reads it like a table data file: it checks the
                             // conditions and picks the fields by their table columns.
                             sw.WriteLine(temp2[i]);
-                            _gd++;
+                            rowsFound++;
                         }
                         fs.Close();
                         fs.Dispose();
@@ -242,7 +243,7 @@ namespace ApexDBMS.QueryTree
             }
             // The count is reset so the returned total covers only rows passing the full condition
             // in AnalyzeLine, not every index hit.
-            this._gd = 0;
+            this.rowsFound = 0;
             AnalyzeLine(reportPath, targetPath);
             File.Delete(targetPath);
         }
@@ -267,9 +268,9 @@ namespace ApexDBMS.QueryTree
             stopwatch.Stop();
             // Stops further ticks so no progress is reported after the result is returned.
             timer.Change(-1, -1);
-            return (name, _gd, stopwatch.Elapsed);
+            return (name, rowsFound, stopwatch.Elapsed);
         }
-        private void Timer_Tick(object sender) => progress.Report((_tlr, _gd, stopwatch.Elapsed));
+        private void Timer_Tick(object sender) => progress.Report((linesRead, rowsFound, stopwatch.Elapsed));
         public string ConvertToString()
         {
             // Rebuilds only the type, fields and source; conditions are not included. Fields equal
