@@ -148,10 +148,10 @@ namespace ApexDBMS
         /// True while UpdateDg rebuilds rows. Rows.Clear/Add raise SelectionChanged, which would
         /// otherwise overwrite selectedRowIndex.
         /// </summary>
-        public bool flag = false;
+        public bool updatingRows = false;
         private void Dg_SelectionChanged(object sender, EventArgs e)
         {
-            if (flag) return;
+            if (updatingRows) return;
             if (dg.SelectedRows.Count == 0) return;
             // Grid row index plus the window start gives the absolute row.
             selectedRowIndex = firstDisplayedRowIndex + dg.SelectedRows[0].Index;
@@ -179,7 +179,7 @@ namespace ApexDBMS
 
         private void UpdateDg(int selectedRowIndex)
         {
-            flag = true;
+            updatingRows = true;
             dg.Rows.Clear();
             int ind = -1;
             // Shows at most 50 rows, fewer near the end of the buffer (offset 30 with 70 buffered
@@ -191,7 +191,7 @@ namespace ApexDBMS
                 // window.
                 if (firstDisplayedRowIndex + i == selectedRowIndex) ind = i;
             }
-            flag = false;
+            updatingRows = false;
             if (ind != -1) dg.Rows[ind].Selected = true;
             else dg.ClearSelection();
             dg.Refresh();
@@ -212,7 +212,7 @@ namespace ApexDBMS
         /// Finds the block by reading lines from the start. k starts at -countHeaders so header
         /// lines are skipped before data rows are counted.
         /// </summary>
-        public void Load1(int firstRowIndex)
+        public void LoadWithoutIndex(int firstRowIndex)
         {
             firstDisplayedRowIndexRelative = firstRowIndex % visualStackSize;
             firstRowIndex = firstRowIndex / visualStackSize * visualStackSize;
