@@ -11,7 +11,7 @@ namespace ApexDBMS
         /// Progress form for the running query; its editQueryOut flag decides whether this form
         /// reappears when it closes.
         /// </summary>
-        public QueryProgress nf;
+        public QueryProgress queryProgress;
         public Table table = new Table();
         public VisualQueryConstructor(string table)
         {
@@ -56,16 +56,16 @@ namespace ApexDBMS
                 MessageBox.Show(a.Item1);
                 return;
             }
-            // Hidden rather than closed so Nf_FormClosed can show it again.
+            // Hidden rather than closed so QueryProgress_FormClosed can show it again.
             this.Hide();
-            nf = new QueryProgress(a.Item2);
-            nf.Show();
-            nf.FormClosed += new FormClosedEventHandler(Nf_FormClosed);
+            queryProgress = new QueryProgress(a.Item2);
+            queryProgress.Show();
+            queryProgress.FormClosed += new FormClosedEventHandler(QueryProgress_FormClosed);
         }
 
-        private void Nf_FormClosed(object sender, FormClosedEventArgs e)
+        private void QueryProgress_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (nf.editQueryOut)
+            if (queryProgress.editQueryOut)
                 Show();
             else
                 Close();

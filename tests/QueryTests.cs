@@ -96,14 +96,14 @@ namespace ApexDBMS.Tests
                 DataGridView dg = (DataGridView)Fixture.Field(vqc, "dg");
                 dg.Rows[1].Cells[2].Value = "x'=y";
                 Fixture.Click(vqc, "tsOK");
-                for (int i = 0; i < 300 && vqc.nf.viewer == null; i++)
+                for (int i = 0; i < 300 && vqc.queryProgress.viewer == null; i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(10);
                 }
-                Assert.Equal(new[] { "1", "x'=y", "v" }, (string[])vqc.nf.viewer.dataStack[0]);
-                Assert.Single(vqc.nf.viewer.dataStack);
-                vqc.nf.Close();
+                Assert.Equal(new[] { "1", "x'=y", "v" }, (string[])vqc.queryProgress.viewer.dataStack[0]);
+                Assert.Single(vqc.queryProgress.viewer.dataStack);
+                vqc.queryProgress.Close();
             }
         }
 
