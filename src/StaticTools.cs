@@ -18,7 +18,7 @@ namespace ApexDBMS
     {
         public static List<char> delimiters = new List<char>() { ';', ',', '\t', ' ', '|', '.' };
         public static List<char> comparisonsChar = new List<char>() { '=', '<', '>' };
-        public static Dictionary<char, string> cton = new Dictionary<char, string>()
+        public static Dictionary<char, string> delimiterNames = new Dictionary<char, string>()
         {
             {';', "Точка с запятой"},
             {',', "Запятая"},
@@ -26,7 +26,7 @@ namespace ApexDBMS
             {' ', "Пробел"},
             {'|', "Вертикальная линия"},
         };
-        public static readonly Dictionary<string, char> ntoc = new Dictionary<string, char>()
+        public static readonly Dictionary<string, char> delimitersByName = new Dictionary<string, char>()
         {
             {"Точка с запятой", ';'},
             {"Запятая", ','},
