@@ -205,35 +205,34 @@ namespace ApexDBMS.QueryTree
             string name = Path.GetFileNameWithoutExtension(reportPath);
             // The report's own name is added to the taken names so the temporary file does not get
             // the report's name.
-            List<string> para = Directory.GetFiles(ConstantPaths.currentDirectory).Select(fl => Path.GetFileNameWithoutExtension(fl)).ToList();
-            para.Add(name);
-            string targetPath = ConstantPaths.currentDirectory + "\\" + StaticTools.GetFirstFreeName(name, para) + ".dat";
+            List<string> takenNames = Directory.GetFiles(ConstantPaths.currentDirectory).Select(fl => Path.GetFileNameWithoutExtension(fl)).ToList();
+            takenNames.Add(name);
+            string targetPath = ConstantPaths.currentDirectory + "\\" + StaticTools.GetFirstFreeName(name, takenNames) + ".dat";
             using (StreamWriter sw = new StreamWriter(targetPath))
             {
                 switch (type)
                 {
                     case QueryType.SELECT:
                         Table t_source = Form1.configApp.dbBank.GetTableByName(source);
-                        List<string> temp = StaticTools.BinarySearchString(t_source.GetIndexPath(indexedHeader), 0, val);   
+                        List<string> indexLines = StaticTools.BinarySearchString(t_source.GetIndexPath(indexedHeader), 0, val);   
                         string sp = ConstantPaths.GetTableDataPath(t_source.path);
                         if (path != null) sp = path;
                         FileStream fs = new FileStream(sp, FileMode.Open);
-                        List<string> temp2 = new List<string>();
-                        for(int i = 0; i < temp.Count; i++)
+                        List<string> rows = new List<string>();
+                        for(int i = 0; i < indexLines.Count; i++)
                         {
                             // Each index entry is "key|offset"; the data is read from that byte
-                            // offset and its "\r\n", as ExtractData writes it, is cut before
-                            // splitting.
-                            string a = StaticTools.GetBytesToEnd(ref fs, long.Parse(temp[i].Split('|')[1])).Item2;
-                            a = a.Substring(0, a.Length - 2);
-                            temp2.Add(a);
+                            // offset and its "\r\n", as ExtractData writes it, is cut off.
+                            string row = StaticTools.GetBytesToEnd(ref fs, long.Parse(indexLines[i].Split('|')[1])).Item2;
+                            row = row.Substring(0, row.Length - 2);
+                            rows.Add(row);
                         }
-                        for(int i = 0; i < temp2.Count; i++)
+                        for(int i = 0; i < rows.Count; i++)
                         {
                             // The temporary file holds whole data rows and no header line, so
                             // AnalyzeLine reads it like a table data file: it checks the
                             // conditions and picks the fields by their table columns.
-                            sw.WriteLine(temp2[i]);
+                            sw.WriteLine(rows[i]);
                             rowsFound++;
                         }
                         fs.Close();
@@ -275,7 +274,7 @@ namespace ApexDBMS.QueryTree
         {
             // Rebuilds only the type, fields and source; conditions are not included. Fields equal
             // to all headers in order become "*"; more than one field is wrapped in parentheses.
-            string ft = string.Join(",", filter.filter.Select(f => f.name)) ?? "";
+            string ft = string.Join(",", filter.filter.Select(f => f.name));
             if (ft == string.Join(",", Form1.configApp.dbBank.GetTableByName(source).headers.Select(nt => nt.name).ToArray()))
                 ft = "*";
             else if (filter.filter.Count > 1)
