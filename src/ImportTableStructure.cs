@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using ApexDBMS;
 using ApexDBMS.BankTree;
 
 
@@ -454,10 +453,10 @@ namespace ApexDBMS
 
             //меняем все формулы заголовков
             UpdateSourceHeaderList();
-            List<string> ss = new List<string>();
+            List<string> sourceNames = new List<string>();
             for (int i = 0; i < sourceHeaders.Count; i++)
             {
-                ss.Add(sourceHeaders[i].name);
+                sourceNames.Add(sourceHeaders[i].name);
             }
             // Formulas are rewritten in place on the Header objects of the built table, so from
             // here on they hold column indexes instead of quoted names. This is why the rewrite
@@ -472,12 +471,13 @@ namespace ApexDBMS
                     for (int j = 0; j < splitted.Length; j++)
                     {
                         // Each part is either a quoted source column name, which becomes the
-                        // column's index in ss, or is copied as is. Example: with source columns
-                        // A, B, C, the formula 'A'+'C' becomes 0+2. An unknown name gives -1, and
-                        // an empty part (from "++" or a trailing "+") throws on the [0] index.
+                        // column's index in sourceNames, or is copied as is. Example: with source
+                        // columns A, B, C, the formula 'A'+'C' becomes 0+2. An unknown name gives
+                        // -1, and an empty part (from "++" or a trailing "+") throws on the [0]
+                        // index.
                         if (splitted[j][0] == '\'')
                         {
-                            newFormula += ss.IndexOf(splitted[j].Substring(1, splitted[j].Length - 2));
+                            newFormula += sourceNames.IndexOf(splitted[j].Substring(1, splitted[j].Length - 2));
                         }
                         else
                             newFormula += splitted[j];
