@@ -573,9 +573,8 @@ namespace ApexDBMS
                     int bytesNow = res.Item1;
                     // A line of exactly 2 bytes is an empty line, "\r\n" as Query.AnalyzeLine
                     // ends the report's lines. Its row number and bytes are still counted, but
-                    // it gets no offset entry. The first line
-                    // written is a lone '\n', so every row entry follows a line break, as the
-                    // binary search needs.
+                    // it gets no offset entry. The first line written is a lone '\n', so every
+                    // row entry follows a line break, as the binary search needs.
                     if (bytesNow == 2)
                     {
                         bytesPassed += bytesNow;
